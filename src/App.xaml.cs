@@ -11,6 +11,11 @@ namespace LoveFlowerApp;
 
 public partial class App : Application
 {
+	private bool phoneApplicationInitialized;
+	private bool _contentLoaded;
+
+	public PhoneApplicationFrame RootFrame { get; private set; }
+
 	public App()
 	{
 		// Subscribed before InitializeComponent so exceptions thrown while loading App.xaml still

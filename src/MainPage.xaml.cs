@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
@@ -11,6 +10,16 @@ namespace LoveFlowerApp;
 
 public partial class MainPage : PhoneApplicationPage
 {
+    private bool _contentLoaded;
+    private bool love;
+    private object objButtonDown;
+    internal Grid LayoutRoot, ContentPanel;
+    internal StackPanel TitlePanel;
+    internal TextBlock ApplicationTitle, PageTitle, Text;
+    internal Canvas Flower, Ebene_1, Stem, Group, LeafN, Group_20, LeafSE, Group_28, LeafNE, Group_36, LeafS, Group_44, LeafW, Group_52, LeafE, Group_60, LeafSW, Group_68, LeafNW, Group_76, Center, Group_84;
+    internal Path Stem_0, Stem_1, Stem_2, Stem_3, Stem_4, Stem_5, Stem_6, Stem_7, Stem_8, Stem_9, Stem_10, Stem_11, Stem_12, Stem_13, Stem_14, Stem_15, Stem_16, Stem_17, Stem_18, LeafN_19, LeafN_21, LeafN_22, LeafN_23, LeafN_24, LeafN_25, LeafN_26, LeafSE_27, LeafSE_29, LeafSE_30, LeafSE_31, LeafSE_32, LeafSE_33, LeafSE_34, LeafNE_35, LeafNE_37, LeafNE_38, LeafNE_39, LeafNE_40, LeafNE_41, LeafNE_42, LeafS_43, LeafS_45, LeafS_46, LeafS_47, LeafS_48, LeafS_49, LeafS_50, LeafW_51, LeafW_53, LeafW_54, LeafW_55, LeafW_56, LeafW_57, LeafW_58, LeafE_59, LeafE_61, LeafE_62, LeafE_63, LeafE_64, LeafE_65, LeafE_66, LeafSW_67, LeafSW_69, LeafSW_70, LeafSW_71, LeafSW_72, LeafSW_73, LeafSW_74, LeafNW_75, LeafNW_77, LeafNW_78, LeafNW_79, LeafNW_80, LeafNW_81, LeafNW_82, Center_83, Center_85, Center_86, Center_87, Center_88, Center_89, Center_90, Center_91, Center_92, Center_93, Center_94;
+    internal Storyboard TextFlash;
+
     // Konstruktor
     public MainPage()
     {
