@@ -59,6 +59,8 @@ public class MainPageTests
 		var pressed = (UIElement)page.FindName("LeafN");
 		var other = (UIElement)page.FindName("LeafS");
 		var heading = Heading(page);
+		var flashes = 0;
+		((Storyboard)page.FindName("TextFlash")).Completed += (sender, e) => flashes++;
 		pressed.Press();
 		other.Move();
 		pressed.Release();
@@ -66,5 +68,6 @@ public class MainPageTests
 		Assert.Equal(Visibility.Visible, pressed.Visibility);
 		Assert.Equal(Visibility.Visible, other.Visibility);
 		Assert.Equal(heading, Heading(page));
+		Assert.Equal(0, flashes);
 	}
 }
