@@ -20,13 +20,13 @@ while ((line = Console.ReadLine()) != null)
 	var names = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 	if (names.Length == 0)
 		continue;
-	var unknown = names.FirstOrDefault(name => page.FindName(name) is not UIElement);
-	if (unknown != null)
+	var touched = names.Select(name => page.FindName(name) as UIElement).ToArray();
+	var unknown = Array.IndexOf(touched, null);
+	if (unknown >= 0)
 	{
-		Console.WriteLine($"{unknown}: the page holds no such element");
+		Console.WriteLine($"{names[unknown]}: the page holds no such element");
 		continue;
 	}
-	var touched = names.Select(name => (UIElement)page.FindName(name)).ToArray();
 	var wasVisible = touched.Select(element => element.Visibility == Visibility.Visible).ToArray();
 	touched[0].Press();
 	foreach (var element in touched)
