@@ -72,8 +72,8 @@ public partial class App : Application
 			return;
 		}
 		RootFrame = new PhoneApplicationFrame();
-		((Frame)RootFrame).Navigated += CompleteInitializePhoneApplication;
-		((Frame)RootFrame).NavigationFailed += RootFrame_NavigationFailed;
+		RootFrame.Navigated += CompleteInitializePhoneApplication;
+		RootFrame.NavigationFailed += RootFrame_NavigationFailed;
 		phoneApplicationInitialized = true;
 	}
 
@@ -85,7 +85,7 @@ public partial class App : Application
 		{
 			base.RootVisual = RootFrame;
 		}
-		((Frame)RootFrame).Navigated -= CompleteInitializePhoneApplication;
+		RootFrame.Navigated -= CompleteInitializePhoneApplication;
 	}
 
 	public void InitializeComponent()
