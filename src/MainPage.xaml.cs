@@ -45,10 +45,9 @@ public partial class MainPage : PhoneApplicationPage
     {
         if (objButtonDown == sender)
         {
-            Random random = new Random();
             // Next(100) yields 0..99, so 75 of 100 moves remove the petal; the other 25 only flash
             // the text.
-            if (25 <= random.Next(100))
+            if (25 <= new Random().Next(100))
             {
                 (sender as FrameworkElement).Visibility = Visibility.Collapsed;
                 NewLoveText();
